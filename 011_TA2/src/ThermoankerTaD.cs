@@ -21,7 +21,7 @@ namespace TA2
         }
 
         public ThermoankerTaD(CalcMain calcTa, IsolinkTyp ankerTyp)
-            : base(calcTa, ankerTyp, IsolinkOrientierung.Diagonal, maxRadius: 12, maxAbweichlaenge: 0, einbauwinkel: 45)
+            : base(calcTa, ankerTyp, IsolinkOrientierung.Diagonal, durchmesser: 12, schnittwinkel: 0, einbauwinkel: 45)
         {
             // Allowed distance to the deformation point grows in steps with insulation thickness;
             // thresholds are checked in rising order so the last match wins.
@@ -74,7 +74,7 @@ namespace TA2
 
                 // The in-situ embedment stays at least the absolute minimum even if the layer is
                 // thin, then is capped by the maximum effective bond length.
-                var absMaxTs = Math.Max(Wand.DickeOrtbeton - 10, AbsMinEinbindetiefeTs);
+                double absMaxTs = Math.Max(Wand.DickeOrtbeton - 10, AbsMinEinbindetiefeTs);
                 absMaxTs = Math.Min(absMaxTs, (double)AbsMaxEffVerbundlaengeTs);
 
                 var verbundlaengeTsTemp = Math.Min(VerbundlaengeVs, absMaxTs);

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
-using Ixlavio.Checks;
-using Ixlavio.Connectors;
-using TA2.Database;
-using TA2Common;
 
 namespace TA2
 {
