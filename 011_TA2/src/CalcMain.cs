@@ -870,6 +870,22 @@ namespace TA2
         }
 
         /// <summary>
+        /// Ein Ausdruck für mehrere Positionen in einer Datei; die Seiten werden durchgehend nummeriert.
+        /// </summary>
+        public static void SchreibeIsolinkAusdruckAlsDatei(string projektName, IEnumerable<IsolinkAusdruckPosition> positionen, string dateiPfadMitEndung, CultureInfo cultureInfo)
+        {
+            var texte = new List<string>();
+            var pdfTexte = new List<string>();
+            foreach (var position in positionen)
+            {
+                texte.Add(new Ergebnisse(position.Berechnung).ErzeugeAusdruck(projektName, position.Positionsname, cultureInfo, out var pdfText));
+                pdfTexte.Add(pdfText);
+            }
+            var seitenumbruch = Environment.NewLine + "[PAGE_BREAK]" + Environment.NewLine;
+            StapelAusdruck.Schreiben(dateiPfadMitEndung, string.Join(seitenumbruch, texte), string.Join(seitenumbruch, pdfTexte), Ergebnisse.GetSeitenbezeichnung(cultureInfo));
+        }
+
+        /// <summary>
         /// Methode cleart alle Listen und prüft die Eingabewerte auf Richtigkeit
         /// dabei werden Fehler und Warnungen geprüft und in die jeweiligen Listen
         /// gelegt werden.
