@@ -219,11 +219,11 @@ namespace Ixlavio.Isolink.Forms
             // case falls back to index 0.
             switch (calculation.Norm)
             {
-                case TaRegulation.EUTA:
+                case TaRegulation.InternationalFachwerk:
                     {
                         RegulationType = 0; 
                     } break;
-                case TaRegulation.UKCA:
+                case TaRegulation.International:
                     {
                         RegulationType = 1;
                     } break;
@@ -237,15 +237,15 @@ namespace Ixlavio.Isolink.Forms
             SupportType = !calculation.Wand.IstGestuetzt ? 1 : 0;
             switch (calculation.TaH.Typ)
             {
-                case IsolinkTyp.Non:
+                case IsolinkTyp.CSH:
                     {
                         AnchorType = 0;
                     } break;
-                case IsolinkTyp.Standard:
+                case IsolinkTyp.CEH:
                     {
                         AnchorType = 1;
                     } break;
-                case IsolinkTyp.XL:
+                case IsolinkTyp.CY:
                     {
                         AnchorType = 2;
                     } break;
@@ -272,27 +272,27 @@ namespace Ixlavio.Isolink.Forms
             GammaQ = calculation.Belastung.GammaQ;
             Overhang =  !calculation.Belastung.AuskragungBeruecksichtigen ? 1 : 0;
 
-            // RasterTyp.UKCA_UKNA and unknown grid types both map to index 0, the same index as
-            // RasterTyp.Liste.
+            // RasterTyp.VorgabeAnker and unknown grid types both map to index 0, the same index as
+            // RasterTyp.AutoExakt.
             switch (calculation.Ankerverteilung.PassRaster)
             {
-                case RasterTyp.Liste:
+                case RasterTyp.AutoExakt:
                     {
                         DistributionType = 0;
                     } break;
-                case RasterTyp.Regelmaessig:
+                case RasterTyp.AutoAngepasst:
                     {
                         DistributionType = 1;
                     } break;
-                case RasterTyp.Automatisch:
+                case RasterTyp.VorgabeAbstand:
                     {
                         DistributionType  = 2;
                     } break;
-                case RasterTyp.UKCA_EN1990:
+                case RasterTyp.VorgabeFelder:
                     {
                         DistributionType = 3;
                     } break;
-                case RasterTyp.UKCA_UKNA:
+                case RasterTyp.VorgabeAnker:
                     {
                         DistributionType  = 0;
                     } break;
@@ -321,12 +321,12 @@ namespace Ixlavio.Isolink.Forms
         }
 
         /// <summary>
-        /// Defaults come from a fresh EUTA calculation. The printout folder is set to "" here so
+        /// Defaults come from a fresh InternationalFachwerk calculation. The printout folder is set to "" here so
         /// callers never get null.
         /// </summary>
         public static DtoGui DefaultValuesFromCalculation()
         {
-            CalcMain main = new CalcMain(TaRegulation.EUTA);
+            CalcMain main = new CalcMain(TaRegulation.InternationalFachwerk);
             var dtoGui = new DtoGui( main)
                              {
                                  SuppressWarnings = 0,

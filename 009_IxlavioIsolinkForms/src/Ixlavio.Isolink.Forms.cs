@@ -159,6 +159,7 @@ namespace Ixlavio.Isolink.Forms
                 if (openFileDialog.ShowDialog() != DialogResult.OK) return;
 
                 SafelyAddToParamsFiles(openFileDialog.FileName);
+                TidyUpParamsFiles();
                 LoadParamsFromFile(openFileDialog.FileName);
                 // Selecting the entry fires ParamsFilePathCBX_SelectedIndexChanged, so the file is
                 // read a second time.
