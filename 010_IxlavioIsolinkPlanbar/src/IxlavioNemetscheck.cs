@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
+using TA2;
 
 namespace Ixlavio.Isolink.Planbar
 {
@@ -98,13 +99,13 @@ namespace Ixlavio.Isolink.Planbar
         // Set the concrete type based on nemElement's outer layer
         var concrete = new TA2.Beton();
         double fck_outer = nemElement.IPrecastLayers[indexOuterLayer].f_ck;
-        if (fck_outer >= 20.0 && fck_outer < 25.0) { concrete = new TA2.Beton(TA2.Concrete.C20_25); }
-        if (fck_outer >= 25.0 && fck_outer < 30.0) { concrete = new TA2.Beton(TA2.Concrete.C25_30); }
-        if (fck_outer >= 30.0 && fck_outer < 35.0) { concrete = new TA2.Beton(TA2.Concrete.C30_37); }
-        if (fck_outer >= 35.0 && fck_outer < 40.0) { concrete = new TA2.Beton(TA2.Concrete.C35_45); }
-        if (fck_outer >= 40.0 && fck_outer < 45.0) { concrete = new TA2.Beton(TA2.Concrete.C40_50); }
-        if (fck_outer >= 45.0 && fck_outer < 50.0) { concrete = new TA2.Beton(TA2.Concrete.C45_55); }
-        if (fck_outer >= 50.0) { concrete = new TA2.Beton(TA2.Concrete.C50); }
+        if (fck_outer >= 20.0 && fck_outer < 25.0) { concrete = new TA2.Beton(TA2.Concrete.C2025); }
+        if (fck_outer >= 25.0 && fck_outer < 30.0) { concrete = new TA2.Beton(TA2.Concrete.C2530); }
+        if (fck_outer >= 30.0 && fck_outer < 35.0) { concrete = new TA2.Beton(TA2.Concrete.C3037); }
+        if (fck_outer >= 35.0 && fck_outer < 40.0) { concrete = new TA2.Beton(TA2.Concrete.C3545); }
+        if (fck_outer >= 40.0 && fck_outer < 45.0) { concrete = new TA2.Beton(TA2.Concrete.C4050); }
+        if (fck_outer >= 45.0 && fck_outer < 50.0) { concrete = new TA2.Beton(TA2.Concrete.C4555); }
+        if (fck_outer >= 50.0) { concrete = new TA2.Beton(TA2.Concrete.C5060); }
         Calc.Bemessung.Wand.BetonVorsatz = concrete;
         Calc.Bemessung.Belastung.Eigengewicht = nemElement.IPrecastLayers[indexOuterLayer].SpecificDensity;
         // von mm³ in m³
@@ -129,7 +130,7 @@ namespace Ixlavio.Isolink.Planbar
         Calc.Bemessung.Wand.IstSandwich = true;
 
         // Default in-situ concrete
-        Calc.Bemessung.Wand.BetonOrtbeton = new TA2.Beton(TA2.Concrete.C20_25);
+        Calc.Bemessung.Wand.BetonOrtbeton = new TA2.Beton(TA2.Concrete.C2025);
 
         if ((nemElement.PrecastElementType == NmPrecastElementType.Wall) &&
             (nemElement.InSituConcreteLayer == true))
@@ -143,13 +144,13 @@ namespace Ixlavio.Isolink.Planbar
                     Calc.Bemessung.Wand.DickeOrtbeton = (int)System.Math.Round(nemElement.IPrecastLayers[i].ThicknessOfLayer);
                     var concrete_ortbeton = new TA2.Beton();
                     double fck = nemElement.IPrecastLayers[i].f_ck;
-                    if (fck >= 20.0 && fck < 25.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C20_25); }
-                    if (fck >= 25.0 && fck < 30.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C25_30); }
-                    if (fck >= 30.0 && fck < 35.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C30_37); }
-                    if (fck >= 35.0 && fck < 40.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C35_45); }
-                    if (fck >= 40.0 && fck < 45.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C40_50); }
-                    if (fck >= 45.0 && fck < 50.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C45_55); }
-                    if (fck >= 50.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C50); }
+                    if (fck >= 20.0 && fck < 25.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C2025); }
+                    if (fck >= 25.0 && fck < 30.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C2530); }
+                    if (fck >= 30.0 && fck < 35.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C3037); }
+                    if (fck >= 35.0 && fck < 40.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C3545); }
+                    if (fck >= 40.0 && fck < 45.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C4050); }
+                    if (fck >= 45.0 && fck < 50.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C4555); }
+                    if (fck >= 50.0) { concrete_ortbeton = new TA2.Beton(TA2.Concrete.C5060); }
                     Calc.Bemessung.Wand.BetonOrtbeton = concrete_ortbeton;
                     break;
                 }
@@ -172,13 +173,13 @@ namespace Ixlavio.Isolink.Planbar
         
         concrete = new TA2.Beton();
         double fck_sandwich = nemElement.IPrecastLayers[indexTradLayer].f_ck;
-        if (fck_sandwich >= 20.0 && fck_sandwich < 25.0) { concrete = new TA2.Beton(TA2.Concrete.C20_25); }
-        if (fck_sandwich >= 25.0 && fck_sandwich < 30.0) { concrete = new TA2.Beton(TA2.Concrete.C25_30); }
-        if (fck_sandwich >= 30.0 && fck_sandwich < 35.0) { concrete = new TA2.Beton(TA2.Concrete.C30_37); }
-        if (fck_sandwich >= 35.0 && fck_sandwich < 40.0) { concrete = new TA2.Beton(TA2.Concrete.C35_45); }
-        if (fck_sandwich >= 40.0 && fck_sandwich < 45.0) { concrete = new TA2.Beton(TA2.Concrete.C40_50); }
-        if (fck_sandwich >= 45.0 && fck_sandwich < 50.0) { concrete = new TA2.Beton(TA2.Concrete.C45_55); }
-        if (fck_sandwich >= 50.0) { concrete = new TA2.Beton(TA2.Concrete.C50); }
+        if (fck_sandwich >= 20.0 && fck_sandwich < 25.0) { concrete = new TA2.Beton(TA2.Concrete.C2025); }
+        if (fck_sandwich >= 25.0 && fck_sandwich < 30.0) { concrete = new TA2.Beton(TA2.Concrete.C2530); }
+        if (fck_sandwich >= 30.0 && fck_sandwich < 35.0) { concrete = new TA2.Beton(TA2.Concrete.C3037); }
+        if (fck_sandwich >= 35.0 && fck_sandwich < 40.0) { concrete = new TA2.Beton(TA2.Concrete.C3545); }
+        if (fck_sandwich >= 40.0 && fck_sandwich < 45.0) { concrete = new TA2.Beton(TA2.Concrete.C4050); }
+        if (fck_sandwich >= 45.0 && fck_sandwich < 50.0) { concrete = new TA2.Beton(TA2.Concrete.C4555); }
+        if (fck_sandwich >= 50.0) { concrete = new TA2.Beton(TA2.Concrete.C5060); }
         Calc.Bemessung.Wand.BetonTrag = concrete;
 
         Calc.Bemessung.Wand.DickeTragFt = (int)System.Math.Round(nemElement.IPrecastLayers[indexTradLayer].ThicknessOfLayer);
@@ -259,14 +260,14 @@ namespace Ixlavio.Isolink.Planbar
                 {
                     switch (Calc.Bemessung.Ankerverteilung.PassRaster)
                     {
-                        case TA2.RasterTyp.Horzinont:
+                        case TA2.RasterTyp.VorgabeAbstand:
                             if (System.Math.Abs(plugin_data_dto.AnchorSpacingHoriz - Calc.Bemessung.Ankerverteilung.Xgd) > PunktS.Toleranz ||
                                 System.Math.Abs(plugin_data_dto.AnchorSpacingVert - Calc.Bemessung.Ankerverteilung.Ygd) > PunktS.Toleranz)
                             {
                                 Calc.Bemessung.AusgabeWarnListe.Add("O-032");
                             }
                             break;
-                        case TA2.RasterTyp.RasterV:
+                        case TA2.RasterTyp.VorgabeFelder:
                             if (plugin_data_dto.FieldsHorizontal != Calc.Bemessung.Ankerverteilung.NFelderX ||
                                 plugin_data_dto.FieldsVertical != Calc.Bemessung.Ankerverteilung.NFelderY)
                             {
@@ -310,7 +311,7 @@ namespace Ixlavio.Isolink.Planbar
             nemElement.IPrecastLayers[indexOuterLayer].HorizontalConnection_Points = butterfly_tie_rods.ToListPointF();
             nemElement.Error_Strings = Calc.error_List.ToArray();
 
-            nemElement.IPrecastLayers[indexOuterLayer].HorizontalConnection_Strings = new string[]{"Schöck", "Isolink®", (((TA2.Thermoanker)Calc.Bemessung.TaH).Typ == TA2.IsolinkTyp.Flachgelenk) ? "C-Y" : "C-H", ((TA2.Thermoanker)Calc.Bemessung.TaH).Bezeichnung, ((TA2.Thermoanker)Calc.Bemessung.TaH).Laenge.ToString()};
+            nemElement.IPrecastLayers[indexOuterLayer].HorizontalConnection_Strings = new string[]{"Schöck", "Isolink®", (((TA2.Thermoanker)Calc.Bemessung.TaH).Typ == TA2.IsolinkTyp.CY) ? "C-Y" : "C-H", ((TA2.Thermoanker)Calc.Bemessung.TaH).Bezeichnung, ((TA2.Thermoanker)Calc.Bemessung.TaH).Laenge.ToString()};
             
             nemElement.IPrecastLayers[indexOuterLayer].InclinedConnection_ConcreteCover = Calc.Bemessung.Wand.DickeVorsatz - ((TA2.Thermoanker)Calc.Bemessung.TaD).VerbundlaengeVs;
             nemElement.IPrecastLayers[indexOuterLayer].InclinedConnection_Length = ((TA2.Thermoanker)Calc.Bemessung.TaD).Laenge;
