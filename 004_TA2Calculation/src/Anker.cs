@@ -417,7 +417,7 @@ namespace TA2_Calculation
             // Moment, shear force, deformation, section resistances and serviceability results
             // exist only on the TaH subtype. For other types these properties keep whatever value
             // they held before the call.
-            if (anker.Typ == TaKind.TaH)
+            if (anker is ThermoankerTaH)
             {
                 // The cast relies on Typ matching the runtime type. An object reporting TaH that
                 // is not a ThermoankerTaH throws InvalidCastException here.
@@ -465,7 +465,7 @@ namespace TA2_Calculation
 
             // Only the TaD subtype carries MaxAbstandVerformPkt. The same cast rule as for TaH
             // applies.
-            if (anker.Typ == TaKind.TaD)
+            if (anker is ThermoankerTaD)
             {
                 // Throws InvalidCastException if Typ says TaD but the object is another subtype.
                 ThermoankerTaD taD = (ThermoankerTaD)anker;

@@ -402,7 +402,7 @@ public class Ankerverteilung : ProjektDelegate, IBenennbar, IVerwendet
                 _xgd = Max(Xgd, AbsolutMinAchsAbstand);
                 _ygd = Max(Ygd, AbsolutMinAchsAbstand);
                 break;
-            case RasterTyp.VorgabeFelderanzahl:
+            case RasterTyp.VorgabeFelder:
                 // A field count is only kept from going negative. Zero passes unchanged.
                 _nFelderX = Max(NFelderX, 0);
                 _nFelderY = Max(NFelderY, 0);
@@ -426,10 +426,10 @@ public class Ankerverteilung : ProjektDelegate, IBenennbar, IVerwendet
         _ygd = Round(raster.Ygd);
         _nFelderX = raster.NFelderX;
         _nFelderY = raster.NFelderY;
-        _minXedL = raster.MinXedL;
-        _minXedR = raster.MinXedR;
-        _minYedO = raster.MinYedO;
-        _minYedU = raster.MinYedU;
+        _minXedL = raster.MinLinksHorizontalanker;
+        _minXedR = raster.MinRechtsHorizontalanker;
+        _minYedO = raster.MinObenHorizontalanker;
+        _minYedU = raster.MinUntenHorizontalanker;
         _minAbstTaH = raster.MinAbstTaH;
         _minAbstTaD = raster.MinAbstTaD;
         // Distances at or above PunktS.MaxValue, or at or below zero, are stored as NaN. All

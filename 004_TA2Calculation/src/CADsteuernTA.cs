@@ -220,7 +220,7 @@ namespace TA2_Calculation
 				{
 					AktPosition.IstGeaendert = true;
 
-					if (vs.AnkerRaster.PassRaster == RasterTyp.Verstellbar)
+					if (vs.AnkerRaster.PassRaster == RasterTyp.VorgabeAnker)
 					{
 						Punkt located = vs.Tah.Positionen.First(pkt => pkt.ObjektID == objId);
 						vs.AnkerRaster.TahPositionen.Remove(new Ixlavio.Common.Geometrie.PunktS(located.X, located.Y, 0));
@@ -230,7 +230,7 @@ namespace TA2_Calculation
 				if (vs.Tad.Positionen.Any(pkt => pkt.ObjektID == objId))
 				{
 					AktPosition.IstGeaendert = true;
-					if (vs.AnkerRaster.PassRaster == RasterTyp.Verstellbar)
+					if (vs.AnkerRaster.PassRaster == RasterTyp.VorgabeAnker)
 					{
 						Punkt located = vs.Tad.Positionen.First(pkt => pkt.ObjektID == objId);
 						vs.AnkerRaster.TadPositionen.Remove(new Ixlavio.Common.Geometrie.PunktS(located.X, located.Y, 0));
@@ -342,7 +342,7 @@ namespace TA2_Calculation
 								Punkt newtah = Block.GibEinfügePunkt(objId);
 								if (tah != newtah)
 								{
-									if (vs.AnkerRaster.PassRaster == RasterTyp.Verstellbar)
+									if (vs.AnkerRaster.PassRaster == RasterTyp.VorgabeAnker)
 									{
 										vs.AnkerRaster.TahPositionen.Remove(new Ixlavio.Common.Geometrie.PunktS(tah.X, tah.Y, 0));
 										vs.AnkerRaster.TahPositionen.Add(new Ixlavio.Common.Geometrie.PunktS(newtah.X, newtah.Y, 0));
@@ -366,7 +366,7 @@ namespace TA2_Calculation
 								Punkt newtah = Block.GibEinfügePunkt(objId);
 								if (tah != newtah)
 								{
-									if (vs.AnkerRaster.PassRaster == RasterTyp.Verstellbar)
+									if (vs.AnkerRaster.PassRaster == RasterTyp.VorgabeAnker)
 									{
 										vs.AnkerRaster.TadPositionen.Remove(new Ixlavio.Common.Geometrie.PunktS(tah.X, tah.Y, 0));
 										vs.AnkerRaster.TadPositionen.Add(new Ixlavio.Common.Geometrie.PunktS(newtah.X, newtah.Y, 0));
@@ -445,7 +445,7 @@ namespace TA2_Calculation
 			if (AktPosition.Tragschicht.Oeffnungen == null || AktPosition.Tragschicht.Oeffnungen.Count <= 0) return reaktionWar;
 			
 			//Öffnungen in Tragschicht - dann müssen VS-Öffnungen und VS-Umrisse nochmal überprüft werden
-			if (quelle == CadQuelle.TA)
+			if (quelle == CadQuelle.Tabelle)
 			{
 				//im System, in Cad werden können nur Öffnungen mit TragUndVorsatzschicht in der Tragschicht vorhanden sein, diese hinzuzufügen		
 				//nehme sie vorher raus und füge sie danach hinzu (wegen differenz liste vs ganz)
@@ -479,7 +479,7 @@ namespace TA2_Calculation
 				block.Aktualisiere();
 				return true;
 			}
-			else if (quelle == CadQuelle.TA)
+			else if (quelle == CadQuelle.Tabelle)
 			{
 				ObjektID objId = block.ElemId;
 				
@@ -506,7 +506,7 @@ namespace TA2_Calculation
 			{
 				um.Umrisspunkte.PunktenList = umPkt;
 			}
-			else if (quelle == CadQuelle.TA)
+			else if (quelle == CadQuelle.Tabelle)
 			{
 				List<Punkt> reihenfolge = new List<Punkt>(um.Umrisspunkte.PunktenList);
 				if (reihenfolge[0] != reihenfolge[reihenfolge.Count - 1]) reihenfolge.Add(reihenfolge[0]);
@@ -549,7 +549,7 @@ namespace TA2_Calculation
 						//Öffnungen vergleichen
 						if (ReaktionBlockElement(offnung, quelle))
 							reaktionWar = true;
-						if (quelle == CadQuelle.TA)
+						if (quelle == CadQuelle.Tabelle)
 						{
 							offnung.ParentIds = new List<ObjektID> { vs.ElemId };
 							if (offnung.Zuweisung == SchichtZuweisung.TragUndVorsatzschicht)

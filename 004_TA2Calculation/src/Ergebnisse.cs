@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using TA2;
 
 namespace TA2_Calculation
 {
@@ -63,6 +65,48 @@ namespace TA2_Calculation
       DiagAnkNachweisEnd = true;
       DiagAnkNachweisEndAuslast = 0;
       Zusammenfassung = new List<string>();
+    }
+
+    /// <summary>
+    /// Fasst die Ergebnisse aller Vorsatzschichten einer Position zusammen: Anzahlen addiert,
+    /// Auslastungen als Maximum, Nachweise nur erfüllt, wenn sie in jeder Schicht erfüllt sind.
+    /// </summary>
+    internal void SchreibeErgebnisse(PositionsDaten position)
+    {
+      var schichten = position.Vorsatzschichten;
+      var wand = position.TaBerechnung.Wand;
+      ArtWand = position.IstSandwich ? Wandart.Sandwichwand : Wandart.Elementwand;
+      LagerungWand = position.IstGestuetzt ? Wandlagerung.Gestützt : Wandlagerung.Freihängend;
+      DickeTrag = position.Tragschicht.DickeFt;
+      DickeOrtbeton = position.DickeOrtbeton;
+      DickeDaemm = position.DickeDaemm;
+      DickeVorsatz = position.DickeVorsatz;
+      DickeGesamt = position.DickeGesamt;
+      MinEinbindetiefe = System.Math.Min(wand.EinbindetiefeVs, wand.EinbindetiefeTs);
+      MinBeton = Beton.Minimum(wand.BetonVorsatz, position.IstSandwich ? wand.BetonTrag : wand.BetonOrtbeton).BetonKlasse;
+
+      HorizAnkBezeichnung = string.Join(", ", schichten.Select(vs => vs.Tah.Bezeichnung).Where(b => !string.IsNullOrEmpty(b)).Distinct());
+      HorizAnkGew = schichten.Sum(vs => vs.Tah.Positionen.Count + vs.Tah.PositionenExtra.Count);
+      HorizAnkM2Gew = schichten.Max(vs => vs.VorhTahAnzM2);
+      HorizAnkM2Erf = schichten.Max(vs => vs.ErfTahAnzM2);
+      HorizNachweisAbstand = schichten.All(vs => vs.Tah.StatusVerteilung);
+      HorizNachweisEnd = schichten.All(vs => vs.Tah.StatusEndzustand);
+      HorizNachweisEndAuslast = schichten.Max(vs => System.Math.Max(vs.Tah.AuslastungEndZug, vs.Tah.AuslastungEndDruck));
+      HorizNachweisBau = schichten.All(vs => vs.Tah.StatusBauzustand);
+      HorizNachweisBauAuslast = schichten.Max(vs => vs.Tah.AuslastungBauzustand);
+      HorizNachweisVerform = schichten.All(vs => vs.Tah.StatusDauerVerformung && vs.Tah.StatusDurchbiegGrenze);
+      HorizNachweisVerformAuslast = schichten.Max(vs => vs.Tah.AuslastungGebrauch);
+
+      DiagAnkBezeichnung = string.Join(", ", schichten.Select(vs => vs.Tad.Bezeichnung).Where(b => !string.IsNullOrEmpty(b)).Distinct());
+      DiagAnkGew = schichten.Sum(vs => vs.Tad.Positionen.Count);
+      DiagAnkM2Gew = schichten.Max(vs => vs.VorhTadAnzM2);
+      DiagAnkErf = schichten.Sum(vs => vs.ErfTadAnz);
+      DiagAnkNachweisAbstand = schichten.All(vs => vs.Tad.StatusVerteilung);
+      DiagAnkNachweisEnd = schichten.All(vs => vs.Tad.StatusEndzustand);
+      DiagAnkNachweisEndAuslast = schichten.Max(vs => System.Math.Max(vs.Tad.AuslastungEndZug, vs.Tad.AuslastungEndDruck));
+
+      Zusammenfassung = schichten.SelectMany(vs => vs.AusgabeFehlerListe.Concat(vs.AusgabeWarnListe))
+        .Concat(position.EingabeFehlerListe).Concat(position.EingabeWarnListe).Distinct().ToList();
     }
 
     /// <summary>

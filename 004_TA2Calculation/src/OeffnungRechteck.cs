@@ -1,10 +1,7 @@
 using Cadida.CAD.EngineDWG.Elemente;
 using System;
 using System.Xml.Serialization;
-using TA2_Calculation.Algorithmen;
-using TA2_Calculation.Anker;
 using TA2_Calculation.contracts;
-using TA2_Calculation.Einwirkungen;
 
 namespace TA2_Calculation
 {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
 using Cadida.CAD.EngineDWG.Elemente;
-using Cadida.CAD.EngineDWG.Keys;
 using Cadida.CAD.EngineDWG.Layerly;
 using Ixlavio.Common.Geometrie;
 using TA2;
@@ -323,11 +322,11 @@ namespace TA2_Calculation
         {
             // InheritFt stands for coupling to the load-bearing concrete and is never stored as a
             // grade of its own.
-            get => _vorsatzBetonWieTrag ? ConcreteSchichten.InheritFt : TaBerechnung.Wand.BetonVorsatz.BetonKlasse;
+            get => _vorsatzBetonWieTrag ? ConcreteSchichten.WieTragschicht : (ConcreteSchichten)TaBerechnung.Wand.BetonVorsatz.BetonKlasse;
             set
             {
 
-                if (value == ConcreteSchichten.InheritFt)
+                if (value == ConcreteSchichten.WieTragschicht)
                 {
                     TaBerechnung.Wand.BetonVorsatz = TaBerechnung.Wand.BetonTrag;
                     _vorsatzBetonWieTrag = true;
@@ -339,7 +338,7 @@ namespace TA2_Calculation
                     // A grade the Beton constructor rejects leaves the previous grade in place.
                     try
                     {
-                        TaBerechnung.Wand.BetonVorsatz = new Beton(value);
+                        TaBerechnung.Wand.BetonVorsatz = new Beton((Concrete)value);
                     }
                     catch (Exception)
                     {
@@ -388,10 +387,10 @@ namespace TA2_Calculation
         [Description("Betongüte der Ortbetonschichtschicht, nur bei Elementwänden von Bedeutung")]
         public ConcreteSchichten BetonOrtbeton
         {
-            get => _ortBetonWieTrag ? ConcreteSchichten.InheritFt : TaBerechnung.Wand.BetonOrtbeton.BetonKlasse;
+            get => _ortBetonWieTrag ? ConcreteSchichten.WieTragschicht : (ConcreteSchichten)TaBerechnung.Wand.BetonOrtbeton.BetonKlasse;
             set
             {
-                if (value == ConcreteSchichten.InheritFt)
+                if (value == ConcreteSchichten.WieTragschicht)
                 {
                     TaBerechnung.Wand.BetonOrtbeton = TaBerechnung.Wand.BetonTrag;
                     _ortBetonWieTrag = true;
@@ -402,7 +401,7 @@ namespace TA2_Calculation
                     var altWert = TaBerechnung.Wand.BetonOrtbeton;
                     try
                     {
-                        TaBerechnung.Wand.BetonOrtbeton = new Beton(value);
+                        TaBerechnung.Wand.BetonOrtbeton = new Beton((Concrete)value);
                     }
                     catch (Exception)
                     {
@@ -467,7 +466,7 @@ namespace TA2_Calculation
 
         #region PublicVariables
 
-        public CalcMain TaBerechnung { get; set; } = new CalcMain(TaRegulation.En1992Deu);
+        public CalcMain TaBerechnung { get; set; } = new CalcMain(TaRegulation.InternationalFachwerk);
 
         [Category("Position")]
         [Description("Bezeichnung der Position")]
@@ -516,8 +515,8 @@ namespace TA2_Calculation
         public PositionsDaten()
         {
             // Both facing and cast-in-place concrete start coupled to the load-bearing concrete.
-            BetonVorsatz = ConcreteSchichten.InheritFt;
-            BetonOrtbeton = ConcreteSchichten.InheritFt;
+            BetonVorsatz = ConcreteSchichten.WieTragschicht;
+            BetonOrtbeton = ConcreteSchichten.WieTragschicht;
 
             Tragschicht = new Tragschicht
             {
@@ -1408,7 +1407,6 @@ namespace TA2_Calculation
             TaBerechnung.Belastung.GammaErddruck = vs.Belastung.GammaErddruck;
             TaBerechnung.Belastung.GammaOrtbetondruck = vs.Belastung.GammaOrtbetondruck;
             TaBerechnung.Belastung.GammaTemperaturdifferenz = vs.Belastung.GammaTemperaturdifferenz;
-            TaBerechnung.Belastung.GammaTemperaturdifferenzLinear = vs.Belastung.GammaTemperaturdifferenzLinear;
             TaBerechnung.Belastung.GammaWinddruck = vs.Belastung.GammaWinddruck;
             TaBerechnung.Belastung.GammaWindsog = vs.Belastung.GammaWindsog;
             TaBerechnung.Belastung.GammaG = vs.Belastung.GammaG;
@@ -1422,7 +1420,7 @@ namespace TA2_Calculation
 
             // Explicit anchor positions are copied only for an individual grid; other grid types
             // pass only spacing and field counts.
-            if (TaBerechnung.Ankerverteilung.PassRaster == RasterTyp.Individuell)
+            if (TaBerechnung.Ankerverteilung.PassRaster == RasterTyp.VorgabeAnker)
             {
                 TaBerechnung.Ankerverteilung.TahPositionen = new List<PunktS>();
                 foreach (var p in vs.AnkerRaster.TahPositionen)
@@ -1441,17 +1439,14 @@ namespace TA2_Calculation
                 }
             }
 
-            TaBerechnung.Ankerverteilung.MinXedL = vs.AnkerRaster.MinXedL;
-            TaBerechnung.Ankerverteilung.MinXedR = vs.AnkerRaster.MinXedR;
-            TaBerechnung.Ankerverteilung.MinYedO = vs.AnkerRaster.MinYedO;
-            TaBerechnung.Ankerverteilung.MinYedU = vs.AnkerRaster.MinYedU;
+            TaBerechnung.Ankerverteilung.MinLinksHorizontalanker = vs.AnkerRaster.MinXedL;
+            TaBerechnung.Ankerverteilung.MinRechtsHorizontalanker = vs.AnkerRaster.MinXedR;
+            TaBerechnung.Ankerverteilung.MinObenHorizontalanker = vs.AnkerRaster.MinYedO;
+            TaBerechnung.Ankerverteilung.MinUntenHorizontalanker = vs.AnkerRaster.MinYedU;
             TaBerechnung.Ankerverteilung.MinAbstTaH = vs.AnkerRaster.MinAbstTaH;
             TaBerechnung.Ankerverteilung.MinAbstTaD = vs.AnkerRaster.MinAbstTaD;
 
             TaBerechnung.Berechnen(false);
-            // Runs after every Berechnen call with fixed project and position names and a fixed
-            // output path, so each layer's calculation also writes a printout file.
-            TaBerechnung.SchreibeIsolinkAusdruckAlsDatei("TEST Projekt","TEST Position","C:\\Temp\\file.pdf", CultureInfo.CurrentUICulture);
             TaBerechnung.MeldungenAufRaeumen();
 
             // The calculation may change the load-bearing layer thickness, so the value is written
@@ -1476,7 +1471,7 @@ namespace TA2_Calculation
             // anchor name is blanked before the results are copied, so the layer shows no diagonal
             // anchor.
             if (!TaBerechnung.SindDiagonalankerGebraucht() &&
-                vs.AnkerRaster.PassRaster != RasterTyp.Individuell)
+                vs.AnkerRaster.PassRaster != RasterTyp.VorgabeAnker)
             {
                 TaBerechnung.TaD.Bezeichnung = "";
             }

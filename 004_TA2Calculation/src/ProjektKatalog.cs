@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using TA2;
-using TA2_Calculation.Algorithmen;
 
 namespace TA2_Calculation
 {

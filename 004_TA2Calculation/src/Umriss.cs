@@ -208,7 +208,7 @@ public class Umriss:IEquatable<Umriss>
                 return "rechts";
             case Orientierung.Kollinear:
                 return "kollinear";
-            case Orientierung.Nichts:
+            case Orientierung.Keine:
                 return "keine";
             default:
                 // Only reached for an Orientierung value that has no case above.

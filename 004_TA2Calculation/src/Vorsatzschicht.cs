@@ -121,8 +121,8 @@ public class Vorsatzschicht : Schicht
     public Vorsatzschicht()
     {
         Bezeichnung = "Vorsatzschicht1";
-        Tah = new Anker{Typ = TaKind.TAH};
-        Tad = new Anker{Typ = TaKind.TAD};
+        Tah = new Anker{Typ = TaKind.TaH};
+        Tad = new Anker{Typ = TaKind.TaD};
         Verstaerkungen = new List<Verstaerkung>();
         _belastung = new EWK();
         _ankerRaster = new Ankerverteilung();
@@ -214,7 +214,7 @@ public class Vorsatzschicht : Schicht
     internal void AnkerPositionenDerVerteilungZuweisen(object sender, EventArgs args)
     {
         // Grids that are not user-defined start with empty position lists here.
-        if (AnkerRaster.PassRaster != RasterTyp.BenutzerDefiniert)
+        if (AnkerRaster.PassRaster != RasterTyp.VorgabeAnker)
         {
             AnkerRaster.TahPositionen = new List<PunktS>();
             AnkerRaster.TadPositionen = new List<PunktS>();

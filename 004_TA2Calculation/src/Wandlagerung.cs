@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Xml.Serialization;
 using Cadida.CAD.EngineDWG;
-using Cadida.CAD.EngineDWG.Bemassung;
 using Cadida.CAD.EngineDWG.Elemente;
-using static Cadida.CAD.EngineDWG.CADIDAEngine;
 
 namespace TA2_Calculation
 {
