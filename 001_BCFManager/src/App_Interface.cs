@@ -292,7 +292,7 @@ namespace BCF_Manager
 
         public class FieldSettings
         {
-            public FieldDictionaries dictionaries;
+            public FieldDictionaries dictionaries = new FieldDictionaries();
             public Options options;
             /// <summary>
             /// A value type: assigning Options copies all twelve flag pairs. Every flag starts

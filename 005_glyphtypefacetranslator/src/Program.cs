@@ -260,7 +260,6 @@ namespace glyphtypefacetranslator
                     // side must deserialize it with BinaryFormatter and compatible type
                     // definitions.
                     binaryFormatter.Serialize(pipeClient, fontFamilies);
-                    pipeClient.Close();
                 }
             }
         }

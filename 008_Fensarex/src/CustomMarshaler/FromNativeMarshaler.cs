@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Fensarex.StrakonInterfaces;
+using Fensarex.ReversePInvoke;
 using Fensarex.StrakonInterfaces.Core;
 
 namespace CustomMarshaler
@@ -104,6 +105,85 @@ namespace CustomMarshaler
 				Console.WriteLine("this.Type ist nicht implementiert C++->C#: {0}", Type.FullName);
 				Console.WriteLine("{0}", Type.ToString());
 			throw new NotImplementedException(string.Format("this.Type ist nicht implementiert C++->C#: {0}", Type.FullName));
+		}
+
+		/// <summary>
+		/// The mirror of MarshalNativeToManaged, for out, ref and return values: strings and arrays
+		/// go into a new native ArrayFromC block from the allocMem heap, so the native side frees it
+		/// through deallocMem; a wrapper object goes back as the native pointer it was made from.
+		/// </summary>
+		public unsafe IntPtr MarshalManagedToNative(Object managedObj)
+		{
+			switch (managedObj)
+			{
+				case null:
+					return IntPtr.Zero;
+				case String text:
+					return NeuerBlock(new[] { text }, 0);
+				case String[] texte:
+					return NeuerBlock(texte, 1);
+				case double[] werte:
+					return NeuerBlock(werte, sizeof(double), werte.Length);
+				case int[] werte:
+					return NeuerBlock(werte, sizeof(int), werte.Length);
+				case Int64[] werte:
+					return NeuerBlock(werte, sizeof(Int64), werte.Length);
+				case IntPtr[] werte:
+					return NeuerBlock(werte, IntPtr.Size, werte.Length);
+				case NativeData daten:
+					return daten.NativePointer;
+			}
+			throw new NotImplementedException(string.Format("this.Type ist nicht implementiert C#->C++: {0}", managedObj.GetType().FullName));
+		}
+
+		private static unsafe IntPtr NeuerBlock(Array werte, int elementGroesse, int anzahl)
+		{
+			var kopf = sizeof(ArrayFromC);
+			var block = CSharpExport.allocMem((UInt64)(kopf + elementGroesse * anzahl));
+			var array = (ArrayFromC*)block;
+			array->Count = anzahl;
+			array->Data = block + kopf;
+			var handle = GCHandle.Alloc(werte, GCHandleType.Pinned);
+			try
+			{
+				Buffer.MemoryCopy((void*)handle.AddrOfPinnedObject(), (void*)array->Data, elementGroesse * anzahl, elementGroesse * anzahl);
+			}
+			finally
+			{
+				handle.Free();
+			}
+			return block;
+		}
+
+		/// <summary>
+		/// One block for a string (ebene 0) or a string array (ebene 1): the array's header and
+		/// pointer table come first, then one header and its UTF-16 characters per string.
+		/// </summary>
+		private static unsafe IntPtr NeuerBlock(String[] texte, int ebene)
+		{
+			var kopf = sizeof(ArrayFromC);
+			var groesse = (ebene == 1 ? kopf + IntPtr.Size * texte.Length : 0) + texte.Sum(t => kopf + 2 * t.Length);
+			var block = CSharpExport.allocMem((UInt64)groesse);
+			var zeiger = block;
+			IntPtr* tabelle = null;
+			if (ebene == 1)
+			{
+				((ArrayFromC*)block)->Count = texte.Length;
+				((ArrayFromC*)block)->Data = block + kopf;
+				tabelle = (IntPtr*)(block + kopf);
+				zeiger = block + kopf + IntPtr.Size * texte.Length;
+			}
+			for (var i = 0; i < texte.Length; i++)
+			{
+				var text = (ArrayFromC*)zeiger;
+				text->Count = texte[i].Length;
+				text->Data = zeiger + kopf;
+				Marshal.Copy(texte[i].ToCharArray(), 0, text->Data, texte[i].Length);
+				if (tabelle != null)
+					tabelle[i] = zeiger;
+				zeiger += kopf + 2 * texte[i].Length;
+			}
+			return block;
 		}
 
 		/// <summary>

@@ -1,13 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using fensarex.util.log;
-using fensarex.util;
 using Fensarex.ReversePInvoke;
 
 using Fensarex.StrakonDialogs;
-using Fensarex.StrakonDialogs.Draw;
-using Fensarex.StrakonDialogs.DialogCtrls.TreeView;
 using Fensarex.StrakonInterfaces.DrawingData;
 using Fensarex.StrakonInterfaces.DialogConfiguration;
 using Fensarex.StrakonInterfaces.Mesh;

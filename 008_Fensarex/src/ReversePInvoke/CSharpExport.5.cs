@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 namespace Fensarex.ReversePInvoke
 {
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public unsafe partial struct CSharpExport 
     {
         /// <summary>

@@ -1,16 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Fensarex.Logger;
-using Fensarex.PdfInterface;
 using Fensarex.StrakonInterfaces;
-using Fensarex.StrakonInterfaces.Curves;
 using Fensarex.StrakonInterfaces.DialogConfiguration;
 using Fensarex.StrakonInterfaces.DrawingData;
-using Fensarex.StrakonInterfaces.GUI;
-using Fensarex.StrakonInterfaces.Resource;
-using Fensarex.StrakonInterfaces.Tags;
-using Fensarex.StrakonUtil.Communication;
-using PING = Fensarex.StrakonInterfaces.Tags.PowerTagInterface;
 using Fensarex.StrakonInterfaces.MeshSetting;
 using Fensarex.StrakonInterfaces.MeshLayingLayout;
 

@@ -5,7 +5,6 @@ using Fensarex.StrakonInterfaces.ColorManagement;
 using Fensarex.StrakonDialogs;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
-using Fensarex.StrakonDialogs.Common;
 using Fensarex.StrakonInterfaces.ReinforcementData;
 
 namespace Fensarex.ReversePInvoke

@@ -1,19 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 
-using StrakonInterfaces;
-using StrakonUtil;
 using CustomMarshaler;
 using System.Runtime.CompilerServices;
 
 namespace Fensarex.ReversePInvoke
 {
-    /// <summary>
-    /// Sequential layout with one-byte packing keeps the field order and offsets fixed for any
-    /// native code that maps this type, so adding fields or reordering members changes that layout.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct CSharpExport
+    public partial struct CSharpExport
     {
         /// <summary>
         /// Cdecl lets the native caller clean the stack; each delegate here has to match the

@@ -24,6 +24,7 @@ namespace Fensarex.ReversePInvoke {
 
 		public static void InitializeServices() {
 			Fensarex.StrakonInterfaces.ServicesImpl.initialize();
+			BCF_Manager.App_Interface.SetInterfaceImplementation(new Fensarex.ReversePInvokeXXX.BcfInterface());
 		}
 	}
 

@@ -1,5 +1,5 @@
 using BCF_Manager;
-using BCF_Manager.App_Interface;
+using static BCF_Manager.App_Interface;
 using System;
 using System.Collections.Generic;
 
