@@ -177,6 +177,7 @@ namespace Ixlavio.Isolink.Forms
             }
 
             DistributionType = window.DistributionTypeCBX.SelectedIndex;
+            MinSpacingsManually = window.MinSpacingsManuallyCHK.Checked;
             AnchorSpacingHoriz = SafeParseDouble(window.AnchorSpacingHorizontalTB.Text);
             AnchorSpacingVert = SafeParseDouble(window.AnchorSpacingVerticalTB.Text);
             FieldsHorizontal = SafeParseInteger(window.FieldsHorizontalTB.Text);

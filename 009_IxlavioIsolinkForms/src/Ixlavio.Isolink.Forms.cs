@@ -195,7 +195,7 @@ namespace Ixlavio.Isolink.Forms
             SelectedFolderForPrintoutTB.Text = GuiData.SelectedFolderForPrintout;
             DistributionTypeCBX.SelectedIndex = GuiData.DistributionType;
             // CheckState is set explicitly because the box is three-state. Setting Checked from
-            // code raises no Click, so the spacing boxes are not toggled here.
+            // code raises no Click, so the spacing boxes are toggled after it.
             if (GuiData.MinSpacingsManually)
             {
                 MinSpacingsManuallyCHK.Checked = true;
@@ -206,6 +206,7 @@ namespace Ixlavio.Isolink.Forms
                 MinSpacingsManuallyCHK.Checked = false;
                 MinSpacingsManuallyCHK.CheckState = CheckState.Unchecked;
             }
+            ToggleSpacingInputFields();
             // Invariant culture writes a '.' decimal separator. That is the only separator the
             // KeyPress filter keeps, because it turns ',' into '.'.
             AnchorSpacingHorizontalTB.Text = GuiData.AnchorSpacingHoriz.ToString(CultureInfo.InvariantCulture);

@@ -870,7 +870,8 @@ namespace TA2
         }
 
         /// <summary>
-        /// Ein Ausdruck für mehrere Positionen in einer Datei; die Seiten werden durchgehend nummeriert.
+        /// Ein Ausdruck für mehrere Positionen in einer Datei; als PDF werden die Seiten durchgehend nummeriert,
+        /// als Text zählt jede Position ihre Seiten für sich.
         /// </summary>
         public static void SchreibeIsolinkAusdruckAlsDatei(string projektName, IEnumerable<IsolinkAusdruckPosition> positionen, string dateiPfadMitEndung, CultureInfo cultureInfo)
         {

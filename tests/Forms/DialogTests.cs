@@ -28,6 +28,11 @@ namespace Tests.Forms
       typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
     }
 
+    private static void Klicke(Control c)
+    {
+      typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+    }
+
     [Fact]
     public void DialogOeffnetMitBeidenVersionenUndAllenTexten()
     {
@@ -105,7 +110,7 @@ namespace Tests.Forms
       using (var dialog = Oeffne())
       {
         var vorher = dialog.MinSpacingsManuallyCHK.Checked;
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog.MinSpacingsManuallyCHK, new object[] { EventArgs.Empty });
+        Klicke(dialog.MinSpacingsManuallyCHK);
         Assert.NotEqual(vorher, dialog.MinSpacingsManuallyCHK.Checked);
         Assert.Equal(dialog.MinSpacingsManuallyCHK.Checked, dialog.LeftEdgeMinHorizontalTB.Enabled);
       }
@@ -120,16 +125,21 @@ namespace Tests.Forms
         dialog.WindPressureTB.Text = "1.25";
         dialog.DistributionTypeCBX.SelectedIndex = 3;
         dialog.FieldsHorizontalTB.Text = "7";
+        dialog.MinSpacingsManuallyCHK.CheckState = CheckState.Checked;
         File.WriteAllText(pfad, DtoGui.SerializeAsJson(new DtoGui(dialog)));
       }
       Ixlavio.Isolink.Forms.Properties.Settings.Default.ParamsFileList.Add(pfad);
       using (var zweiter = Oeffne())
       {
+        // A click from Checked leaves the box unchecked and the edge fields disabled.
+        zweiter.MinSpacingsManuallyCHK.CheckState = CheckState.Checked;
+        Klicke(zweiter.MinSpacingsManuallyCHK);
         var combo = Feld<ComboBox>(zweiter, "paramsFilePathCBX");
         combo.SelectedIndex = combo.Items.IndexOf(Path.GetFileNameWithoutExtension(pfad));
         Assert.Equal("1.25", zweiter.WindPressureTB.Text);
         Assert.Equal(3, zweiter.DistributionTypeCBX.SelectedIndex);
         Assert.Equal("7", zweiter.FieldsHorizontalTB.Text);
+        Assert.True(zweiter.MinSpacingsManuallyCHK.Checked && zweiter.LeftEdgeMinHorizontalTB.Enabled);
       }
       File.Delete(pfad);
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -144,8 +145,21 @@ namespace Tests.Planbar
         dialog.WindSuctionTB.Text = "1.5";
         dialog.DialogResult = DialogResult.OK;
       };
+      // With a remembered window location the dialog keeps the values SendDataToGui gave it; the
+      // user settings are put back as they were afterwards.
+      var einstellungen = Ixlavio.Isolink.Forms.Properties.Settings.Default;
+      var vorher = einstellungen.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => einstellungen[p.Name]);
+      einstellungen.IxlavioDialogLocation = new Point(20, 20);
       uhr.Start();
-      new IxlavioNemetscheck().GUI(ref elemente);
+      try
+      {
+        new IxlavioNemetscheck().GUI(ref elemente);
+      }
+      finally
+      {
+        foreach (var wert in vorher) einstellungen[wert.Key] = wert.Value;
+        einstellungen.Save();
+      }
       Assert.Equal("", windAngezeigt);
       Assert.NotEqual("", sogAngezeigt);
       var daten = elemente.Select(e => DtoGui.DeserializeMeFromJsonString(e.GUI_String)).ToList();

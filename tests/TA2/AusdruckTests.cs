@@ -28,6 +28,7 @@ namespace Tests.TA2
       Assert.DoesNotContain("v0.0.0.0", text);
       Assert.Contains("Pos 1", text);
       Assert.Contains(calc.TaH.Bezeichnung, text);
+      Assert.Contains(calc.Wand.BetonVorsatz.BetonKlasse.GetDescription(), text);
       Assert.Contains(Strings.ResourceManager.GetString("O-050", new CultureInfo(kultur)), text);
     }
 
@@ -41,6 +42,8 @@ namespace Tests.TA2
       var text = File.ReadAllText(pfad);
       File.Delete(pfad);
       Assert.Contains("Seite 3/3", text);
+      // The report counts the diagonal anchors placed, as it does the horizontal ones.
+      Assert.Matches($@"Diagonalanker: .*\r?\nAnzahl: {calc.TaD.Positionen.Count}\r?\n", text);
     }
 
     [Fact]
