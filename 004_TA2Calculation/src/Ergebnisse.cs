@@ -58,6 +58,7 @@ namespace TA2_Calculation
       HorizNachweisBau = true;
       HorizNachweisBauAuslast = 0;
       HorizNachweisVerform = true;
+      HorizNachweisVerformAuslast = 0;
       DiagAnkGew = 0;
       DiagAnkM2Gew = 0;
       DiagAnkErf = 0;

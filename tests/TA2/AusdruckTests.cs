@@ -47,6 +47,19 @@ namespace Tests.TA2
     }
 
     [Fact]
+    public void NamenAusZiffernBleibenImAusdruckWieEingegeben()
+    {
+      var calc = Waende.Wand();
+      calc.Berechnen();
+      var pfad = Path.GetTempFileName() + ".txt";
+      calc.SchreibeIsolinkAusdruckAlsDatei("0815", "2.10", pfad, new CultureInfo("de-DE"));
+      var text = File.ReadAllText(pfad);
+      File.Delete(pfad);
+      Assert.Contains("0815", text);
+      Assert.Contains("2.10", text);
+    }
+
+    [Fact]
     public void AusdruckMehrererPositionenInEinerDatei()
     {
       var positionen = new[] { "Pos 1", "Pos 2" }.Select(name =>

@@ -57,11 +57,15 @@ namespace Tests.TA2Calculation
     {
       var position = new PositionsDaten();
       Assert.True(position.IstGeometrieGueltig());
+      position.BerechneFuerAusdruck();
+      Assert.True(position.Ergebnisse.HorizNachweisVerformAuslast > 0);
       position.Tragschicht.Oeffnungen.Add(OeffnungRechteck.Erzeuge("O1", new Punkt(0, 0, 0), 7000, 500, 500, 500));
       Assert.False(position.IstGeometrieGueltig());
       Assert.Equal(new[] { "I-072" }, position.EingabeFehlerListe);
       position.BerechneFuerAusdruck();
       Assert.Contains("I-072", position.Vorsatzschichten[0].AusgabeFehlerListe);
+      // The result table is cleared, utilisations included.
+      Assert.Equal(0, position.Ergebnisse.HorizNachweisVerformAuslast);
     }
 
     [Fact]
