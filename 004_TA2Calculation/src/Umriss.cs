@@ -300,7 +300,7 @@ public class Umriss:IEquatable<Umriss>
             res += p.GetHashCode();
         }
 
-        res += Drehsinn.GetHashCode();
+        res += PunkteS.Count;
         return res;
     }
 
