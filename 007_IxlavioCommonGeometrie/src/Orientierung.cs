@@ -27,9 +27,9 @@ namespace Ixlavio.Common.Geometrie
     Links = 1,
     [Description("Rechts")]
     Rechts = 2,
-    [Description("Kollinear")]
+    [Description("Oben")]
     Oben = 3,
-    [Description("Kollinear")]
+    [Description("Unten")]
     Unten = 4,
     [Description("Keine")]
     Keine = 999
