@@ -122,7 +122,7 @@ namespace Ixlavio.Common.Geometrie
                 // The last entry is the closing copy of the first, so Count - 2 is the real
                 // predecessor of the start point.
                 drehsinnListe = OperationenPolygonS.GetOrientierung(Punkte[Punkte.Count - 2], finalList[0], finalList[1]);
-                ref1 = new PunktS((Punkte[Punkte.Count - 2] + finalList[finalList.Count-1])/2);
+                ref1 = new PunktS((Punkte[Punkte.Count - 2] + finalList[0])/2);
               }
               else
               {
@@ -415,7 +415,11 @@ namespace Ixlavio.Common.Geometrie
 
       foreach (var entf in zuEntfernen)
       {
-        Randkanten.Remove(entf);
+        var idx = Randkanten.FindIndex(kante => (kante.Punkt1 == entf.Punkt1 && kante.Punkt2 == entf.Punkt2) || (kante.Punkt1 == entf.Punkt2 && kante.Punkt2 == entf.Punkt1));
+        if (idx >= 0)
+        {
+          Randkanten.RemoveAt(idx);
+        }
       }
 
       Randkanten = this.Randkanten.Distinct().ToList();
