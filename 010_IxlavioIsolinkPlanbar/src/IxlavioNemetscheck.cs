@@ -382,6 +382,7 @@ namespace Ixlavio.Isolink.Planbar
 
             foreach (var nemElement in nemElements)
             {
+                var countBefore = data.Count;
                 try
                 {
                     bool version_migration_warning = false;
@@ -397,7 +398,13 @@ namespace Ixlavio.Isolink.Planbar
                     data.Last().ShowVersionMigrationWarning = version_migration_warning;
                     continue;
                 }
-                catch (System.Exception) { }
+                catch (System.Exception)
+                {
+                    if (data.Count > countBefore)
+                    {
+                        data.RemoveAt(data.Count - 1);
+                    }
+                }
 
                 data.Add(DtoGui.DefaultValuesFromCalculation());
 
