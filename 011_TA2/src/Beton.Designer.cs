@@ -41,13 +41,13 @@ namespace TA2
             get { return _betonKlasse; }
             set
             {
-                if (value < AbsMinBeton)
+                if (AbsMaxFck > 0 && value < AbsMinBeton)
                 {
-                    _betonKlasse = AbsMinBeton;
+                    value = AbsMinBeton;
                 }
-                if (value > AbsMaxBeton)
+                if (AbsMaxFck > 0 && value > AbsMaxBeton)
                 {
-                    _betonKlasse = AbsMaxBeton;
+                    value = AbsMaxBeton;
                 }
 
                 _betonKlasse = value;

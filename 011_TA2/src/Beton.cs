@@ -31,9 +31,9 @@ namespace TA2
             get => _betonKlasse;
             set
             {
-                if (value < AbsMinBeton) _betonKlasse = AbsMinBeton;
+                if (AbsMaxFck > 0 && value < AbsMinBeton) value = AbsMinBeton;
 
-                if (value > AbsMaxBeton) _betonKlasse = AbsMaxBeton;
+                if (AbsMaxFck > 0 && value > AbsMaxBeton) value = AbsMaxBeton;
 
                 _betonKlasse = value;
 
