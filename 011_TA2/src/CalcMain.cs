@@ -197,6 +197,7 @@ namespace TA2
             Ankerverteilung = new AnkerRaster(muster.Ankerverteilung);
             TragSchichtPoly = new PolygonS(muster.TragSchichtPoly);
             VorsatzSchichtPoly = new PolygonS(muster.VorsatzSchichtPoly);
+            VorSchichtVerstaerkungen = muster.VorSchichtVerstaerkungen.Select(p => new PolygonS(p) { Dicke = p.Dicke }).ToList();
             // The anchors are rebuilt against this instance and only their type is taken from the
             // pattern. Their results and positions are not carried over.
             TaH = new ThermoankerTaH(this, muster.TaH.Typ);
@@ -315,8 +316,11 @@ namespace TA2
             bool modifiedResetStatus = false;
 
             //Bestimme größtmögliches/ kleinstmögliches Raster
-            Ankerverteilung.RasterAbstandY += _schrittY;
-            Ankerverteilung.RasterAbstandX += _schrittX;
+            if (Ankerverteilung.PassRaster != RasterTyp.VorgabeAnker)
+            {
+                Ankerverteilung.RasterAbstandY += _schrittY;
+                Ankerverteilung.RasterAbstandX += _schrittX;
+            }
 
             int counter = 0;
             // The iteration cap is the number of steps from the start spacing down to zero. For

@@ -88,6 +88,9 @@ namespace Tests.TA2
     {
       var muster = Waende.Wand();
       muster.Wand.DickeDaemmung = 140;
+      var verstaerkung = Waende.Rechteck(0, 0, 6000, 500);
+      verstaerkung.Dicke = 100;
+      muster.VorSchichtVerstaerkungen.Add(verstaerkung);
       var kopie = new CalcMain(muster);
       kopie.Wand.DickeDaemmung = 80;
       kopie.Berechnen();
@@ -96,6 +99,11 @@ namespace Tests.TA2
       kopie.SetzeErgebnisseZurueck();
       Assert.Empty(kopie.AusgabeWarnListe);
       Assert.Equal(new PunktS(), kopie.Verformungsruhepunkt);
+      // A copy carries the thickenings of the facing layer, so it bears the same weight.
+      var zweite = new CalcMain(muster);
+      zweite.Berechnen();
+      muster.Berechnen();
+      Assert.Equal(muster.TaD.EinwirkungNormalkraftAusGewicht, zweite.TaD.EinwirkungNormalkraftAusGewicht);
     }
 
     [Fact]
