@@ -150,6 +150,14 @@ namespace TA2
             // Thermal expansion coefficient 0.6·10⁻⁵ 1/K.
             Alpha = 0.6*Math.Pow(10, -5);
         }
+
+        [OnDeserializing]
+        private void TabellenInitialisieren(StreamingContext context)
+        {
+            var vorlage = new CombarMat();
+            _fbkGut = vorlage._fbkGut;
+            _fbkMaessig = vorlage._fbkMaessig;
+        }
         #endregion
 
     }
