@@ -16,6 +16,7 @@ namespace TA2
     public class Ergebnisse
     {
         private int _currentLineIndex;
+        private int _currentWrapIndex;
         private string[] contentLines;
         public CalcMain _taCalc { get; set; }
         public string SoftwareVersionsnummer { get; set; }
@@ -214,12 +215,14 @@ namespace TA2
                 }
 
                 var wrappedLines = WrapTextToFitWidth(line, printFont, (int)marginBounds.Width, graphics);
-                foreach (var wrappedLine in wrappedLines)
+                for (int w = _currentWrapIndex; w < wrappedLines.Count; w++)
                 {
-                    // When the page is full, the source line is not advanced, so it is drawn again
-                    // from its first wrapped part on the next page.
+                    var wrappedLine = wrappedLines[w];
+                    // When the page is full, the next page continues with the first wrapped part
+                    // that was not yet drawn.
                     if (count >= maxLinesPerPage)
                     {
+                        _currentWrapIndex = w;
                         e.HasMorePages = true;
                         printFont.Dispose();
                         return;  // Exit to avoid printing outside the page margin
@@ -229,6 +232,7 @@ namespace TA2
                     yPos += lineHeight;
                     count++;
                 }
+                _currentWrapIndex = 0;
                 _currentLineIndex++;  // Move to the next line index
             }
 
@@ -303,7 +307,7 @@ namespace TA2
                     if (currentObject == null) currentObject = double.NaN.ToString();
                     // Parsing and ToString use the current culture, so the decimal separator
                     // follows the thread culture, not the report culture.
-                    if (double.TryParse(currentObject.ToString(), out double numImValue))
+                    if (propertyInfo.PropertyType != typeof(string) && double.TryParse(currentObject.ToString(), out double numImValue))
                     {
                         UnitAttribute unitAttr = propertyInfo.GetCustomAttribute<UnitAttribute>();
                         if (unitAttr != null)
