@@ -498,9 +498,10 @@ namespace TA2
                     value = Double.NaN.ToString();
                 }
                 // Parsing and formatting use the thread's current culture, not the report culture.
-                // Any value whose text parses as a number, strings included, is rounded to two
-                // decimals, half to even.
-                if (Double.TryParse(value.ToString(), out var result))
+                // Any value whose text parses as a number, except text properties of this class, is
+                // rounded to two decimals, half to even.
+                if (!(value is string && eigenschaft.Property.DeclaringType == typeof(Ergebnisse))
+                    && Double.TryParse(value.ToString(), out var result))
                 {
                     // hier Skalierung hardcoden nach Einheit
                     var unitAttribute = eigenschaft.GetUnit();
