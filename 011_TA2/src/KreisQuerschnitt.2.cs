@@ -41,7 +41,7 @@ namespace TA2
 
         public KreisQuerschnitt(KreisQuerschnitt musterQuerschnitt)
         {
-            _durchmesser = musterQuerschnitt.Durchmesser;
+            Durchmesser = musterQuerschnitt.Durchmesser;
         }
 
         public KreisQuerschnitt(double d)
