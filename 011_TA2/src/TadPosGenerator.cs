@@ -1166,10 +1166,9 @@ namespace TA2
                 : new PunktS(Math.Round(Schwerpunkt.X / 5) * 5, hoeheSchwerpunkt);
 
             var schleifii = 0;
-            // Integer division: a MaxAbstandVerformPkt below 60 gives a step of 0, and then the
-            // centre never moves.
+            // Integer division, kept at a step of at least 1 so the centre always moves.
             var nullLinienVerformungsPunkt =
-                (int) Anker.MaxAbstandVerformPkt / 60; // Korrekturbeiwert für bugfixing
+                Math.Max((int) Anker.MaxAbstandVerformPkt / 60, 1); // Korrekturbeiwert für bugfixing
 
             var maxYValue = OperationenPolygonS.MaxPunktBegrenzungsKasten(TahPosGen.Ueberlappung).Y;
             var minYValue = OperationenPolygonS.MinPunktBegrenzungsKasten(TahPosGen.Ueberlappung).Y;
