@@ -445,7 +445,7 @@ namespace TA2
             // Even spreading: the number of fields is rounded up, then the spacing is rounded down
             // to the step. Example: a span of 1000 with a spacing of 300 gives 4 fields of 250, so
             // the points are 0, 250, 500, 750 and 1000.
-            var i = (int)Math.Ceiling(strecke / abstand);
+            var i = Math.Max(1, (int)Math.Ceiling(strecke / abstand));
             abstand = Math.Floor(strecke / i / Schritt) * Schritt;
             if (abstand < VerteilungEinstellungen.MinAbstTaH)
             {

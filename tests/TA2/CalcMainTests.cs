@@ -107,6 +107,18 @@ namespace Tests.TA2
     }
 
     [Fact]
+    public void SchmaleWandEndetMitMeldungStattAbsturz()
+    {
+      var calc = Waende.Wand();
+      calc.TragSchichtPoly = Waende.Rechteck(0, 0, 150, 3000);
+      calc.VorsatzSchichtPoly = Waende.Rechteck(0, 0, 150, 3000);
+      calc.Ankerverteilung.PassRaster = RasterTyp.AutoAngepasst;
+      calc.Berechnen();
+      // Too narrow for the edge distances: no field is left, and the anchors can't be placed.
+      Assert.Contains("O-046", calc.AusgabeFehlerListe);
+    }
+
+    [Fact]
     public void VerlegenVerteiltCYAnker()
     {
       var calc = Waende.Wand(TaRegulation.International);
