@@ -221,7 +221,7 @@ namespace TA2
             }
             else if(Positionen.Count >= 2)
             {
-                StatusAuskragung = statusAuskragung && FuehreAusnahmeNachweisExzentrizitaetHorizontalAnker(gewicht, tahPositionen);
+                StatusAuskragung = statusAuskragung && FuehreAusnahmeNachweisExzentrizitaetHorizontalAnker(gewicht, tahPositionen ?? new List<PunktS>());
                 StatusEndzustand = StatusAuskragung && StatusEndzustand;
             }
             return StatusEndzustand && StatusAuskragung;
