@@ -970,11 +970,14 @@ namespace TA2
                 Ankerverteilung.NFelderY = 1;
             }
 
-            // The counts are only taken when both axes have gaps. If only one axis has them, that
-            // axis keeps whatever value it had before.
-            if (xAbst.Count > 0 && yAbst.Count > 0)
+            // Each axis that has gaps takes its own count.
+            if (xAbst.Count > 0)
             {
                 Ankerverteilung.NFelderX = xAbst.Count;
+            }
+
+            if (yAbst.Count > 0)
+            {
                 Ankerverteilung.NFelderY = yAbst.Count;
             }
 

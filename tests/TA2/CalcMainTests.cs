@@ -107,6 +107,18 @@ namespace Tests.TA2
     }
 
     [Fact]
+    public void VorgegebeneAnkerInEinerReiheZaehlenIhreFelder()
+    {
+      var calc = Waende.Wand();
+      calc.Ankerverteilung.PassRaster = RasterTyp.VorgabeAnker;
+      calc.Ankerverteilung.Xgd = 1000;
+      calc.Ankerverteilung.Ygd = 1000;
+      calc.Ankerverteilung.TahPositionen = Enumerable.Range(0, 6).Select(i => new PunktS(500 + i * 1000, 1500)).ToList();
+      calc.Berechnen();
+      Assert.Equal(5, calc.Ankerverteilung.NFelderX);
+    }
+
+    [Fact]
     public void SchmaleWandEndetMitMeldungStattAbsturz()
     {
       var calc = Waende.Wand();
