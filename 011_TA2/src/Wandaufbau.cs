@@ -281,9 +281,9 @@ namespace TA2 {
     /// <returns></returns>
     public Beton MinBeton() {
       var erg = Beton.Minimum(BetonVorsatz, BetonTrag);
-      // Ortbeton grade joins the minimum only when its Fck is positive, so an unset cast-in-place
-      // layer cannot pull the weakest grade down; Vorsatz and Trag always take part.
-      return BetonOrtbeton.Fck > 0 ? Beton.Minimum(erg, BetonOrtbeton) : erg;
+      // Ortbeton grade joins the minimum only outside a sandwich and when its Fck is positive, so an
+      // unused or unset cast-in-place layer cannot pull the weakest grade down; Vorsatz and Trag always take part.
+      return !IstSandwich && BetonOrtbeton.Fck > 0 ? Beton.Minimum(erg, BetonOrtbeton) : erg;
     }
   }
 
