@@ -302,14 +302,13 @@ namespace TA2
         private bool VersucheLinie(bool komboMitKreis = false)
         {
             var hoehenlinien = new List<double>();
-            // Despite its name this holds the Y values of the horizontal anchors.
-            var tadYKoord = TahPosGen.Ankerpositionen.Select(p => p.Y).ToList();
+            var tahYKoord = TahPosGen.Ankerpositionen.Select(p => p.Y).ToList();
             var anzahlVerschiedenerXWerte =
                 TahPosGen.Ankerpositionen.Select(p => p.X).Distinct().ToList().Count();
             // A height counts as a horizontal-anchor line only if at least two anchors share it,
             // or if all horizontal anchors sit in one column, in which case every Y counts.
-            foreach (var yKoor in tadYKoord)
-                if (tadYKoord.Count(y => Math.Abs(y - yKoor) < PunktS.Toleranz) >= 2 ||
+            foreach (var yKoor in tahYKoord)
+                if (tahYKoord.Count(y => Math.Abs(y - yKoor) < PunktS.Toleranz) >= 2 ||
                     anzahlVerschiedenerXWerte <= 1)
                     if (!hoehenlinien.Contains(yKoor))
                         hoehenlinien.Add(yKoor);
@@ -429,9 +428,9 @@ namespace TA2
                             istAnzahlProAbschnitt[maxVerlaufAbschnittNeu] ==
                             moeglicheAnkerInAbschnitten[maxVerlaufAbschnittNeu]) continue;
 
-                        // Despite its name this is the full length of the section, later divided
-                        // by the number of anchors to get the spacing.
-                        var ankerMinAbstand =
+                        // The full length of the section, later divided by the number of anchors to
+                        // get the spacing.
+                        var abschnittLaenge =
                             abschnitte[maxVerlaufAbschnittNeu].Punkt2.X -
                             abschnitte[maxVerlaufAbschnittNeu].Punkt1.X;
 
@@ -454,7 +453,7 @@ namespace TA2
                                     moeglicheAnkerInAbschnitten[maxVerlaufAbschnittNeu],
                                     istAnzahlProAbschnitt[maxVerlaufAbschnittNeu] + 1);
                             abstandProKnoten[maxVerlaufAbschnittNeu] =
-                                ankerMinAbstand / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu];
+                                abschnittLaenge / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu];
                             summeAnkerProAbschnitt = istAnzahlProAbschnitt.Sum();
 
                             if (summeAnkerProAbschnitt < moeglicheAnkerInAbschnitten.Sum()) continue;
@@ -467,7 +466,7 @@ namespace TA2
                         {
                                 if (abstandProKnoten.Any(abstand => abstand > 0))
                                     if (abstandProKnoten.Where(abst => abst > 0).Average() -
-                                        ankerMinAbstand / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu] >
+                                        abschnittLaenge / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu] >
                                         1)
                                         continue;
                         }
@@ -476,7 +475,7 @@ namespace TA2
                             Math.Min(moeglicheAnkerInAbschnitten[maxVerlaufAbschnittNeu],
                                 istAnzahlProAbschnitt[maxVerlaufAbschnittNeu] + 1);
                         abstandProKnoten[maxVerlaufAbschnittNeu] =
-                            ankerMinAbstand / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu];
+                            abschnittLaenge / istAnzahlProAbschnitt[maxVerlaufAbschnittNeu];
                         // When a section now holds more anchors than its mirror section (index
                         // counter-1-i) and the mirror is no longer but still has room, the mirror
                         // is moved to the next priority slot so both sides grow alike.
@@ -486,7 +485,7 @@ namespace TA2
                             istAnzahlProAbschnitt[counter - maxVerlaufAbschnittNeu - 1] &&
                             moeglicheAnkerInAbschnitten[counter - maxVerlaufAbschnittNeu - 1] >
                             istAnzahlProAbschnitt[counter - maxVerlaufAbschnittNeu - 1] &&
-                            ankerMinAbstand -
+                            abschnittLaenge -
                             (abschnitte[counter - maxVerlaufAbschnittNeu - 1].Punkt2.X -
                              abschnitte[counter - maxVerlaufAbschnittNeu - 1].Punkt1.X) <=
                             PunktS.Toleranz)
@@ -535,12 +534,12 @@ namespace TA2
                         var lastVerlaufIndex = 0;
                         zweiterDurchlauf = 0;
                         // Caps the search at about one try per 10 units of section length.
-                        var schleiffiOverload = (int) Math.Ceiling((ende.X - anfang.X) / schritt);
+                        var maxDurchlaeufe = (int) Math.Ceiling((ende.X - anfang.X) / schritt);
 
 
                         var rechtsFrei = false;
                         var linksFrei = false;
-                        while (zweiterDurchlauf <= schleiffiOverload)
+                        while (zweiterDurchlauf <= maxDurchlaeufe)
                         {
                             lastVerlaufIndex++;
                             zweiterDurchlauf++;
@@ -767,7 +766,7 @@ namespace TA2
             else
             {
                 // angelegt nach einem Malwert aus dem Wiki - yGD < 40 cm -> yGD = 40 cm....
-                var helpVariable = Math.Floor(VerteilungEinstellungen.Ygd / 10 / 5) * 5;
+                var linienAbstand = Math.Floor(VerteilungEinstellungen.Ygd / 10 / 5) * 5;
 
                 // Erstellung Rasterlinien nach den Mindestabstands und Randbedingungen
                 var tmpAngV = TahPosGen.MinPunktGrenzKasten.Y + (int) Math.Round(_vertikaleLaengeUnten) +
@@ -775,7 +774,7 @@ namespace TA2
                 while (tmpAngV < TahPosGen.MaxPunktGrenzKasten.Y)
                 {
                     moeglicheOffsets.Add(tmpAngV);
-                    tmpAngV += helpVariable;
+                    tmpAngV += linienAbstand;
                 }
             }
             moeglicheOffsets.AddRange(tahHoehen); //Vermerkung der Linien, wo C-H verlegt wurden
@@ -825,10 +824,9 @@ namespace TA2
             TadPositionen.Sort();
             var strecken = OperationenPolygonS.NettoStreckenAbschnitteHorizontal(TahPosGen.Ueberlappung, hoehe);
 
-            // Despite its name this is half the box width, not a coordinate; a gap to the edge
-            // wider than that, or wider than the outermost section, counts as an end strip without
-            // an anchor.
-            var mittePunkt =
+            // A gap to the edge wider than half the box width, or wider than the outermost
+            // section, counts as an end strip without an anchor.
+            var halbeBreite =
                 (OperationenPolygonS.MaxPunktBegrenzungsKasten(TahPosGen.Ueberlappung).X -
                  OperationenPolygonS.MinPunktBegrenzungsKasten(TahPosGen.Ueberlappung).X) / 2;
             var abstandSteg1 =
@@ -839,7 +837,7 @@ namespace TA2
 
             return abstandSteg1 > strecken[0].Punkt2.X - strecken[0].Punkt1.X ||
                    abstandSteg2 > strecken[strecken.Count - 1].Punkt2.X - strecken[strecken.Count - 1].Punkt1.X ||
-                   abstandSteg1 > mittePunkt || abstandSteg2 > mittePunkt;
+                   abstandSteg1 > halbeBreite || abstandSteg2 > halbeBreite;
         }
         /// <summary>
         /// Methode ermittelt unter Berücksichtigung der räumlichen Randabstände die Länge des Anordnungsbereichs 
@@ -929,8 +927,8 @@ namespace TA2
 
             // Sections not hit by any slot centre are appended in index order so every index
             // appears.
-            for (var agg = 0; agg < streckenAbschnitte.Count; agg++)
-                if (!prioIds.Contains(agg)) prioIds.Add(agg);
+            for (var abschnittId = 0; abschnittId < streckenAbschnitte.Count; abschnittId++)
+                if (!prioIds.Contains(abschnittId)) prioIds.Add(abschnittId);
 
             return prioIds;
         }
@@ -944,18 +942,18 @@ namespace TA2
         {
             var receivedIdArray = new List<int>();
             // Example for 5: 2, 3, 1, 4, 0; for 4: 1, 2, 0, 3.
-            var mitten = anzahlElemente / 2 - 1 + anzahlElemente % 2;
-            var mittend = anzahlElemente / 2 + anzahlElemente % 2;
+            var linkeMitte = anzahlElemente / 2 - 1 + anzahlElemente % 2;
+            var rechteMitte = anzahlElemente / 2 + anzahlElemente % 2;
             for (var zeile = 0; zeile < anzahlElemente; zeile++)
                 if (zeile % 2 == 0)
                 {
-                    receivedIdArray.Add(mitten);
-                    mitten--;
+                    receivedIdArray.Add(linkeMitte);
+                    linkeMitte--;
                 }
                 else
                 {
-                    receivedIdArray.Add(mittend);
-                    mittend++;
+                    receivedIdArray.Add(rechteMitte);
+                    rechteMitte++;
                 }
             return receivedIdArray;
         }
@@ -1165,7 +1163,7 @@ namespace TA2
                     OperationenPunktS.MittelPunkt(TadPositionenLinie).Y)
                 : new PunktS(Math.Round(Schwerpunkt.X / 5) * 5, hoeheSchwerpunkt);
 
-            var schleifii = 0;
+            var durchlauf = 0;
             // Integer division, kept at a step of at least 1 so the centre always moves.
             var nullLinienVerformungsPunkt =
                 Math.Max((int) Anker.MaxAbstandVerformPkt / 60, 1); // Korrekturbeiwert für bugfixing
@@ -1182,24 +1180,24 @@ namespace TA2
             {
                 if (komboMitLinie)
                 {
-                    mittelPunkt.Y = schleifii % 2 == 0
-                        ? momentanPol + schleifii * nullLinienVerformungsPunkt
-                        : momentanPol - schleifii * nullLinienVerformungsPunkt;
+                    mittelPunkt.Y = durchlauf % 2 == 0
+                        ? momentanPol + durchlauf * nullLinienVerformungsPunkt
+                        : momentanPol - durchlauf * nullLinienVerformungsPunkt;
                     // In the combined case heights outside the overlap or too close to the line
                     // anchors are skipped without placing anything.
                     if (mittelPunkt.Y < minYValue || mittelPunkt.Y > maxYValue ||
                         Math.Abs(momentanPol - mittelPunkt.Y) <
                         VerteilungEinstellungen.AbsMinAchsAbstandDiagonalanker)
                     {
-                        schleifii++;
+                        durchlauf++;
                         continue;
                     }
                 }
                 else
                 {
-                    mittelPunkt.Y = schleifii % 2 == 0
-                        ? hoeheSchwerpunkt + schleifii * nullLinienVerformungsPunkt
-                        : hoeheSchwerpunkt - schleifii * nullLinienVerformungsPunkt;
+                    mittelPunkt.Y = durchlauf % 2 == 0
+                        ? hoeheSchwerpunkt + durchlauf * nullLinienVerformungsPunkt
+                        : hoeheSchwerpunkt - durchlauf * nullLinienVerformungsPunkt;
                 }
 
                 // Each height starts again from the frozen line anchors, or from nothing.
@@ -1207,7 +1205,7 @@ namespace TA2
                     ? new List<PunktS>(TadPositionenLinie.Select(anker => new PunktS(anker)))
                     : new List<PunktS>();
                 AnkerPositionenAufReiheFuellen(mittelPunkt, nullLinienVerformungsPunkt);
-                schleifii++; // ansonsten ändert man nix
+                durchlauf++; // ansonsten ändert man nix
 
                 if (TadPositionen.Count > 0)
                 {
@@ -1432,7 +1430,7 @@ namespace TA2
             // Verschieben des Ankers links oder rechts vom Startwert
             foreach (var abschnitt in moeglicheStrecken)
             {
-                var schleifii = 0;
+                var durchlauf = 0;
                 var aktAnker = 0;
                 // bei bedarf den Schritt zwischen dem Raster für große Bleche vergrößern notfalls 2 mal 5 -> 15 etc
                 var horVersatz = schritt;
@@ -1451,14 +1449,14 @@ namespace TA2
 
                 var rechtsFrei = false;
                 var linksFrei = false;
-                var schleiffiOverload = (int) Math.Ceiling((abschnitt.Punkt2.X - abschnitt.Punkt1.X) / horVersatz);
+                var maxDurchlaeufe = (int) Math.Ceiling((abschnitt.Punkt2.X - abschnitt.Punkt1.X) / horVersatz);
 
 
                 // Same alternating search as on the height lines, limited to about one try per
                 // step of section length.
-                while (schleifii <= schleiffiOverload)
+                while (durchlauf <= maxDurchlaeufe)
                 {
-                    schleifii++;
+                    durchlauf++;
                     if (IstAnkerLageGueltig(aktPunkt))
                     {
                         TadPositionen.Add(new PunktS(aktPunkt.X, aktPunkt.Y));
@@ -1478,9 +1476,9 @@ namespace TA2
                     {
                         // Zu Beginn die Schrittweite setzen
                         if (!rechtsFrei && !linksFrei)
-                            horVersatz = schleifii % 2 == 0
-                                ? verSchritt * schleifii
-                                : -1 * verSchritt * schleifii;
+                            horVersatz = durchlauf % 2 == 0
+                                ? verSchritt * durchlauf
+                                : -1 * verSchritt * durchlauf;
 
                         if (rechtsFrei) horVersatz = verSchritt;
 
@@ -1490,13 +1488,13 @@ namespace TA2
                         if (aktPunkt.X < abschnitt.Punkt1.X)
                         {
                             rechtsFrei = true;
-                            aktPunkt.X = aktPunkt.X + verSchritt * (schleifii + 1);
+                            aktPunkt.X = aktPunkt.X + verSchritt * (durchlauf + 1);
                         }
 
                         if (aktPunkt.X > abschnitt.Punkt2.X)
                         {
                             linksFrei = true;
-                            aktPunkt.X = aktPunkt.X + -1 * verSchritt * (schleifii + 1);
+                            aktPunkt.X = aktPunkt.X + -1 * verSchritt * (durchlauf + 1);
                         }
 
                         if (!(linksFrei & rechtsFrei)) continue; // nichts anderes tun - weitersuchen

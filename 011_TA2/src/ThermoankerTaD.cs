@@ -14,7 +14,7 @@ namespace TA2
         [Unit("mm")] [DataMemberAttribute] public double MaxAbstandVerformPkt { get; set; }
         [Unit("N")] [DataMemberAttribute] public double EinwirkungNormalkraftAusGewicht { get; set; }
 
-        #region Dekumpier
+        #region Konstruktoren
         public ThermoankerTaD()
         {
             Zuruecksetzen();
