@@ -1,4 +1,4 @@
-// Stand-in for the third-party CAD engine Cadida.CAD.EngineDWG that 004_TA2Calculation draws in.
+// Stand-in for the third-party CAD engine Cadida.CAD.EngineDWG that TA2_Calculation draws in.
 // The engine (drawing database, views, events) cannot be had here. These are only the types and
 // members the part uses, with plain bodies: ids, points and colours are values, every call that
 // would change a drawing does nothing, and every query answers as an empty drawing would.

@@ -1,4 +1,4 @@
-// Stand-in for the .NET libraries of the native CAD program that loads 008_Fensarex (its dialogs,
+// Stand-in for the .NET libraries of the native CAD program that loads Fensarex.ReversePInvoke (its dialogs,
 // interfaces, PDF, utility and web parts). The program and its libraries cannot be had here.
 // Generated from the callers: the Exports classes hold exactly the static methods that
 // CSharpExport.GetReversePInvokeFuncs binds, with the signatures of the delegate declarations and

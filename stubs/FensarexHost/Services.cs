@@ -1,4 +1,4 @@
-// Stand-in for the parts of the native CAD program's .NET libraries that 001, 005 and 008 call
+// Stand-in for the parts of the native CAD program's .NET libraries that BCF_Manager, glyphtypefacetranslator and Fensarex.ReversePInvoke call
 // besides the Exports classes: the services start-up, the program path, the native array block
 // the custom marshaler reads and writes, the base of the data types, and the font catalogue
 // contract of the PDF library.

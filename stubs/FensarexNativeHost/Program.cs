@@ -1,4 +1,4 @@
-// Host example: plays the native CAD program that loads the managed side of 008_Fensarex, and no
+// Host example: plays the native CAD program that loads the managed side of Fensarex.ReversePInvoke, and no
 // more. It starts the services, asks for the callback table, copies it into native memory as the
 // native side reads it, calls a few slots by position through their function pointers with
 // native arguments (blocks made through slot 0 and freed through slot 1), and then plays the BCF

@@ -1,4 +1,4 @@
-// Stand-in for the plug-in API of the precast CAD program that hosts 010_IxlavioIsolinkPlanbar.
+// Stand-in for the plug-in API of the precast CAD program that hosts Ixlavio.Isolink.Planbar.
 // The CAD program cannot be had here; this holds only what the plug-in reads and writes, plus
 // plain classes that a host (stubs/PrecastHost) or a test fills in.
 using System.Drawing;

@@ -145,12 +145,12 @@ namespace Tests.TA2
     public void JederMeldungscodeHatEinenText()
     {
       var wurzel = new DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory);
-      while (!Directory.Exists(Path.Combine(wurzel.FullName, "011_TA2")))
+      while (!File.Exists(Path.Combine(wurzel.FullName, "Ixlavio.slnx")))
       {
         wurzel = wurzel.Parent;
       }
       var codes = Directory.GetFiles(wurzel.FullName, "*.cs", SearchOption.AllDirectories)
-        .Where(f => Regex.IsMatch(f, @"0(01|03|04|05|07|08|09|10|11|12)_"))
+        .Where(f => Regex.IsMatch(f, @"[\\/](BCF_Manager|Fensarex\.ReversePInvoke|glyphtypefacetranslator|Ixlavio\.[A-Za-z.]+|TA2|TA2_Calculation)[\\/]src[\\/]"))
         .SelectMany(f => Regex.Matches(File.ReadAllText(f), "\"([IO]-[0-9]{3})\"").Cast<Match>().Select(m => m.Groups[1].Value))
         .Distinct().ToList();
       Assert.True(codes.Count > 70);
