@@ -434,7 +434,8 @@ namespace Ixlavio.Isolink.Forms
 
         /// <summary>
         /// Paths whose files no longer exist are dropped from the settings and saved. The combo is
-        /// rebuilt only when its count differs from the list, and a rebuild clears its selection.
+        /// rebuilt when a path was dropped or its count differs from the list, and a rebuild clears
+        /// its selection.
         /// </summary>
         private void TidyUpParamsFiles()
         {
@@ -442,7 +443,7 @@ namespace Ixlavio.Isolink.Forms
             foreach (var file in Properties.Settings.Default.ParamsFileList) if (!File.Exists(file)) toBeRemoved.Add(file);
             Properties.Settings.Default.ParamsFileList.RemoveAll(f => toBeRemoved.Contains(f));
             Properties.Settings.Default.Save();
-            if (paramsFilePathCBX.Items.Count == Properties.Settings.Default.ParamsFileList.Count) return;
+            if (toBeRemoved.Count == 0 && paramsFilePathCBX.Items.Count == Properties.Settings.Default.ParamsFileList.Count) return;
             paramsFilePathCBX.Items.Clear();
             // Assigning to the lambda parameter just yields the file name without its extension;
             // the list itself keeps the full paths.

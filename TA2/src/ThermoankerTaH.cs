@@ -143,6 +143,7 @@ namespace TA2
             EinwirkungDurchbiegGrenze = muster.EinwirkungDurchbiegGrenze;
             EinwirkungErddruck = muster.EinwirkungErddruck;
             EinwirkungMoment = muster.EinwirkungMoment;
+            EinwirkungQuerkraft = muster.EinwirkungQuerkraft;
             EinwirkungTaD = muster.EinwirkungTaD;
             EinwirkungTemperaturL = muster.EinwirkungTemperaturL;
             EinwirkungWinddruck = muster.EinwirkungWinddruck;
@@ -392,7 +393,7 @@ namespace TA2
                 // CY compression depends on the facing thickness. From 60 upwards it is
                 // interpolated over the weakest concrete. From 50 to 60 the start and end values
                 // grow linearly with thickness. Below 50, WiderstandDruck keeps its previous value
-                // before the division.
+                // and is not divided again.
                 if (Wand.DickeVorsatz >= 60)
                 {
 
@@ -411,7 +412,7 @@ namespace TA2
                     // 5900 + 3900/30 * 10 = 7200 before the factor 1.5.
                     WiderstandDruck = dstart + ((dende - dstart) / (30) * (Wand.BetonVorsatz.Fck - 20));
                 }
-                WiderstandDruck /= PartialSafetyFactor;
+                if (Wand.DickeVorsatz >= 50) WiderstandDruck /= PartialSafetyFactor;
             }
             else
             {

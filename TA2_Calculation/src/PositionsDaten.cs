@@ -155,7 +155,7 @@ namespace TA2_Calculation
                     TaBerechnung.Wand.DickeOrtbeton = alt;
                 }
 
-                Tragschicht.DickeOrtbeton = value;
+                Tragschicht.DickeOrtbeton = TaBerechnung.Wand.DickeOrtbeton;
                 Geaendert?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -1009,9 +1009,12 @@ namespace TA2_Calculation
             VsTemp.ElemId = CadSteuern.SelVorsatzPolygonId;
             foreach (var vs in Vorsatzschichten)
             {
-                // A layer that is already in the list is not added again.
+                // A layer that is already in the list is not added again; its events, cleared
+                // above, are subscribed again.
                 if (ReferenceEquals(vs, vorsatzschicht))
                 {
+                    vs.Geaendert += AktualisiereMich;
+                    vs.Umrisspunkte.PunktListeGeaendert += AktualisiereCad;
                     vorsatzschicht = vs;
                     return;
                 }

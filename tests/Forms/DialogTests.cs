@@ -140,6 +140,17 @@ namespace Tests.Forms
         Assert.Equal(3, zweiter.DistributionTypeCBX.SelectedIndex);
         Assert.Equal("7", zweiter.FieldsHorizontalTB.Text);
         Assert.True(zweiter.MinSpacingsManuallyCHK.Checked && zweiter.LeftEdgeMinHorizontalTB.Enabled);
+
+        // Loading a new file after the remembered one was deleted: the steps of the load button
+        // after its file dialog. The combo shows the new file, not the deleted one.
+        var neu = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sxislnem");
+        File.Copy(pfad, neu);
+        File.Delete(pfad);
+        typeof(IxlavioDialog).GetMethod("SafelyAddToParamsFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zweiter, new object[] { neu });
+        typeof(IxlavioDialog).GetMethod("TidyUpParamsFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zweiter, null);
+        combo.SelectedIndex = Ixlavio.Isolink.Forms.Properties.Settings.Default.ParamsFileList.IndexOf(neu);
+        Assert.Equal(Path.GetFileNameWithoutExtension(neu), combo.Text);
+        File.Delete(neu);
       }
       File.Delete(pfad);
     }
